@@ -1,0 +1,23 @@
+using System;
+
+namespace WordsFilter
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            using (OperationTimer ot = new OperationTimer("用时(毫秒):"))
+            {
+                string str = IOHelper.Read("words.txt");
+                // Each CRLF line break becomes the '|' separator that WordSearch splits on, so one
+                // banned word per line; a word that itself contains '|' is split in two.
+                str = str.Replace("\r\n", "|");
+                WordSearch ws = new WordSearch(str);
+                string input = IOHelper.Read("content.txt");
+                string output = ws.Filter(input);
+                Console.WriteLine(output);
+            }
+            Console.Read();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Utils
+{
+    /// <summary>
+    /// Empty type with no members; it only reserves the name.
+    /// </summary>
+    public class MatrixTest
+    {
+          
+    }
+}
