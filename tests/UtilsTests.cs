@@ -67,7 +67,7 @@ namespace Tests
         [Fact]
         public void IPHelperGivesAnAddress()
         {
-            Assert.True(IPAddress.TryParse(IPHelper.GetIP(), out IPAddress address));
+            Assert.True(IPAddress.TryParse(IPHelper.GetIP(), out _));
         }
 
         [Fact]
