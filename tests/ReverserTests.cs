@@ -19,10 +19,12 @@ namespace Tests
             };
             l.Sort(new Reverser<DataItem>(typeof(DataItem), "Name", ReverserInfo.Direction.DESC));
             Assert.Equal(new[] { "Cid", "bob", "al" }, l.Select(i => i.Name));
-            l.Sort(new Reverser<DataItem>("Utils.DataItem", "ID", ReverserInfo.Direction.ASC));
+            l.Sort(new Reverser<DataItem>(typeof(DataItem), "ID", ReverserInfo.Direction.ASC));
             Assert.Equal(new[] { 1, 2, 3 }, l.Select(i => i.ID));
-            l.Sort(new Reverser<DataItem>(l[0], "ID", ReverserInfo.Direction.DESC));
+            l.Sort(new Reverser<DataItem>("Utils.DataItem", "ID", ReverserInfo.Direction.DESC));
             Assert.Equal(new[] { 3, 2, 1 }, l.Select(i => i.ID));
+            l.Sort(new Reverser<DataItem>(l[0], "ID", ReverserInfo.Direction.ASC));
+            Assert.Equal(new[] { 1, 2, 3 }, l.Select(i => i.ID));
 
             Exception e = Assert.Throws<Exception>(
                 () => new Reverser<DataItem>("Utils.NoSuchItem", "ID", ReverserInfo.Direction.ASC));
