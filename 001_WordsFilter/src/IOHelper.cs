@@ -27,7 +27,7 @@ namespace WordsFilter
             }
             // Disposing the stream also releases the reader; the text is decoded by StreamReader's
             // encoding detection.
-            using (FileStream fs = new FileStream(fileName, FileMode.Open))
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 return new StreamReader(fs).ReadToEnd();
             }

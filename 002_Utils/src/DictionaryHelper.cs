@@ -47,8 +47,7 @@ namespace Utils
                 // throws.
                 foreach (KeyValuePair<string, T> item in dicList.ToList())
                 {
-                    // Throws NullReferenceException when a stored value is null.
-                    if (item.Value.Equals(t))
+                    if (Equals(item.Value, t))
                     {
                         dicList.Remove(item.Key);
                     }

@@ -37,8 +37,8 @@ namespace Utils
             return BitConverter.GetBytes(value);
         }
         /// <summary>
-        /// Reads from the current position with a single Read call, which may return fewer bytes
-        /// than Length. The stream is closed afterward, so the caller's stream is unusable. Length
+        /// Reads from the current position until Length bytes are read or the stream ends. The
+        /// stream is closed afterward, so the caller's stream is unusable. Length
         /// throws on streams that cannot seek.
         /// </summary>
         public static byte[] GetByte(Stream stream)
@@ -47,7 +47,7 @@ namespace Utils
             else
             {
                 byte[] result = new byte[stream.Length];
-                stream.Read(result, 0, result.Length);
+                stream.ReadAtLeast(result, result.Length, false);
                 stream.Close();
                 stream.Dispose();
                 return result;

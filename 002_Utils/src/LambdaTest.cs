@@ -45,7 +45,7 @@ namespace Utils
             var firstNumbersLessThan6 = num.TakeWhile((n, index) => n >= index);
             //类似于 select * from ..where(n>index) n是某一列 数据
 
-            Console.WriteLine(firstNumbersLessThan6);
+            Console.WriteLine(string.Join(",", firstNumbersLessThan6));
 
 
             // Anonymous method and lambda below do the same check; 4 gives false.

@@ -19,7 +19,7 @@ namespace Utils
             {
                 return null;
             }
-            using (FileStream fs = new FileStream(fileName, FileMode.Open))
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 try
                 {
