@@ -14,7 +14,7 @@ namespace WordsFilter
 
     public OperationTimer(string txt)
     {
-      PerpareForOperation();
+      PrepareForOperation();
       Text = txt;
       collectCount = GC.CollectionCount(0);
 
@@ -34,7 +34,7 @@ namespace WordsFilter
     /// Collecting, running finalizers, then collecting again clears garbage left from earlier work
     /// so it is not charged to the timed operation.
     /// </summary>
-    private static void PerpareForOperation()
+    private static void PrepareForOperation()
     {
         GC.Collect();
         GC.WaitForPendingFinalizers();
