@@ -35,17 +35,17 @@ namespace Utils
             int[] num = { 5, 4, 1, 3, 9, 8, 6, 7, 2, 0 };
 
             //计算除3余1的数
-            int oddNumbers = num.Count(n => n % 3 == 1);
+            int remainderOneCount = num.Count(n => n % 3 == 1);
             // Counts 4, 1 and 7, so this prints 3.
-            Console.WriteLine(oddNumbers);
+            Console.WriteLine(remainderOneCount);
 
 
             // Stops at the first element smaller than its index: 5,4 pass and 1 at index 2 fails,
             // giving 5,4.
-            var firstNumbersLessThan6 = num.TakeWhile((n, index) => n >= index);
+            var firstNumbersNotBelowIndex = num.TakeWhile((n, index) => n >= index);
             //类似于 select * from ..where(n>index) n是某一列 数据
 
-            Console.WriteLine(string.Join(",", firstNumbersLessThan6));
+            Console.WriteLine(string.Join(",", firstNumbersNotBelowIndex));
 
 
             // Anonymous method and lambda below do the same check; 4 gives false.
