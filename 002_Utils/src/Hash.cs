@@ -83,15 +83,13 @@ namespace Utils
             queue.Enqueue(5);
             foreach (var item in queue)
             {
-                object obj = item;
-                Console.WriteLine(obj);
+                Console.WriteLine(item);
             }
 
             queue.Dequeue();
             foreach (var item in queue)
             {
-                object obj = item;
-                Console.WriteLine(obj);
+                Console.WriteLine(item);
             }
 
 
